@@ -21,7 +21,7 @@ namespace VellaTia.Parsers
             // Distinct compares prefix and URI by value, so each pair is added once; nodes without
             // a namespace are skipped.
             foreach (var ns in xmlDoc
-                .SelectNodes("//*|@*")
+                .SelectNodes("//*|//@*")
                 .Cast<XmlNode>()
                 .Where(n => n.NamespaceURI != string.Empty)
                 .Select(n => new { n.Prefix, Namespace = n.NamespaceURI })
